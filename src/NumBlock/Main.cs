@@ -81,7 +81,7 @@ namespace NumBlock
 
         /// <summary>
         /// Only a Windows shutdown or the Exit menu really closes the form and writes the log. Any
-        /// other close just hides the window.
+        /// other close just hides the window, unless an error has been flagged.
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
@@ -114,7 +114,7 @@ namespace NumBlock
                     MessageBox.Show(ex.Message, "When trying to write archive report file on exit");
                 }
             }
-            else
+            else if (!Global._ErrorFlag)
             {
                 //hide it
                 this.Hide();
@@ -171,6 +171,7 @@ namespace NumBlock
                     }
                     else
                     {
+                        Global._ErrorFlag = true;
                         MessageBox.Show("Cannot continue, cannot create '" + Global._ReportFolder + "' in ProgramFiles");
                         Application.Exit();
                     }
@@ -530,6 +531,7 @@ namespace NumBlock
             {
                 Global._EventHistory += DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + "  :  NumLock Activity Monitoring - DISABLED\r\n";
             }
+            Global._LastEventTime = DateTime.Now;
         }
         #endregion
 
