@@ -149,12 +149,14 @@ namespace NumBlock
         /// </summary>
         private void OptPlain_CheckedChanged(object sender, EventArgs e)
         {
+            if (!optPlain.Checked) return;
             Global._NumLockIconChoice = 0;
             saveIconChoice("0");
         }
 
         private void OptPosh_CheckedChanged(object sender, EventArgs e)
         {
+            if (!optPosh.Checked) return;
             Global._NumLockIconChoice = 1;
             saveIconChoice("1");
         }

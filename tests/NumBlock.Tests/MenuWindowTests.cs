@@ -28,6 +28,12 @@ namespace NumBlock.Tests
                 ((RadioButton)Field(options, "optPosh")).Checked = true;
                 Assert.Equal("1", Setting("TrayIcon"));
                 Assert.Equal(1, Global._NumLockIconChoice);
+
+                // Loading the stored posh choice must not save plain on the way.
+                options.Close();
+                session.Click("toolStripMenuItem_Options");
+                Assert.True(((RadioButton)Field(Assert.Single(Open<Options>()), "optPosh")).Checked);
+                Assert.Equal("1", Setting("TrayIcon"));
             }
         }
 
