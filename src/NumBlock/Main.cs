@@ -119,6 +119,7 @@ namespace NumBlock
                 //hide it
                 this.Hide();
                 e.Cancel = true;
+                timerMain.Start();
             }
         }
 

@@ -68,6 +68,19 @@ namespace NumBlock.Tests
         }
 
         [Fact]
+        public void ClosingTheHiddenFormKeepsMonitoring()
+        {
+            using (TestSession session = new TestSession())
+            {
+                session.Start();
+                session.Main.Close();
+                Assert.False(session.Main.IsDisposed);
+                string history = Global._EventHistory;
+                Assert.True(Pump(() => Global._EventHistory.Length > history.Length));
+            }
+        }
+
+        [Fact]
         public void StoredDisabledStartsWithMonitoringOff()
         {
             using (TestSession session = new TestSession())
