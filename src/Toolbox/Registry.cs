@@ -10,7 +10,9 @@ namespace Toolbox
 		public static string Read(RegistryKey KeyName)
 		{
 			Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(sRegistryRoot);
-			string retVal = (string)rk.GetValue(KeyName.ToString(), "");
+			// rk is null until the first setting creates the key.
+			string retVal = (string)rk?.GetValue(KeyName.ToString(), "") ?? "";
+			rk?.Close();
 			// A value holding a drive colon and a backslash is treated as a folder path and gets a
 			// trailing backslash, so callers can append file names directly.
 			if (retVal.Contains(":") & retVal.Contains("\\") & !retVal.EndsWith("\\"))
@@ -31,6 +33,7 @@ namespace Toolbox
 			catch
 			{
 			}
+			rk?.Close();
 
 			// A missing value, or a failed read, stores the default so later reads find it.
 			if (retVal == "<not-set>")
@@ -46,6 +49,7 @@ namespace Toolbox
 			// CreateSubKey opens the key or creates it when absent.
 			Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(sRegistryRoot);
 			rk.SetValue(KeyName.ToString(), Value);
+			rk.Close();
 		}
 	}
 }

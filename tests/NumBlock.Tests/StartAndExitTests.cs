@@ -12,6 +12,10 @@ namespace NumBlock.Tests
         {
             using (TestSession session = new TestSession())
             {
+                // The settings key does not exist yet: a plain read gives an empty value.
+                Type registry = typeof(Main).Assembly.GetType("Toolbox.Registry");
+                Type name = typeof(Main).Assembly.GetType("Toolbox.RegistryKey");
+                Assert.Equal("", registry.GetMethod("Read", new[] { name }).Invoke(null, new[] { Enum.Parse(name, "Enabled") }));
                 session.Start();
 
                 Assert.Matches(@"^\d\d/\d\d/\d{4} \d\d:\d\d:\d\d  :  Program Start\r\n$", Global._EventHistory);
