@@ -103,8 +103,8 @@ namespace NumBlock
                     string sFolder = Global._ReportFolder;
                     // One log file per calendar month, named Log-YYYY-MM.txt. Relies on
                     // _ReportFolder ending with a path separator.
-                    string sYear = DateTime.Now.ToString("yyyy-MM");
-                    string sFilename = sFolder + "Log-" + sYear + ".txt";
+                    string sYearMonth = DateTime.Now.ToString("yyyy-MM");
+                    string sFilename = sFolder + "Log-" + sYearMonth + ".txt";
 
                     WriteFile(sFilename);
                 }

@@ -76,7 +76,8 @@ namespace NumBlock
                     break;
                 case 1:
                     optPosh.Checked = true;
-                    break;default:
+                    break;
+                default:
                     break;
             }
         }
